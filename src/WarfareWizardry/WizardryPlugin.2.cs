@@ -577,7 +577,7 @@ namespace WarfareWizardry
             // The anvil itself costs 2 Elder shards. Those first shards can only come from
             // creature drops, because the shard recipe needs the anvil.
             ArcaneAnvil_TW.RequiredItems.Add("ShardElder_TW", 2, true);
-            WizardTable = ArcaneAnvil_TW.Prefab.GetComponent<CraftingStation>();
+            ArcaneForge = ArcaneAnvil_TW.Prefab.GetComponent<CraftingStation>();
 
             var WeavingLoom_TW = new PieceManager.BuildPiece("warfarewizard", "WeavingLoom_TW");
             WeavingLoom_TW.Category.Set("Warfare");
@@ -586,7 +586,7 @@ namespace WarfareWizardry
             WeavingLoom_TW.RequiredItems.Add("HardAntler", 2, true);
             WeavingLoom_TW.RequiredItems.Add("Thistle", 6, true);
             WeavingLoom_TW.RequiredItems.Add("BoneFragments", 3, true);
-            WizardTable = WeavingLoom_TW.Prefab.GetComponent<CraftingStation>();
+            WeavingLoom = WeavingLoom_TW.Prefab.GetComponent<CraftingStation>();
 
             var PotionCauldron_TW = new PieceManager.BuildPiece("warfarewizard", "PotionCauldron_TW");
             PotionCauldron_TW.Category.Set("Warfare");
@@ -595,7 +595,7 @@ namespace WarfareWizardry
             PotionCauldron_TW.RequiredItems.Add("Bronze", 4, true);
             PotionCauldron_TW.RequiredItems.Add("Guck", 8, true);
             PotionCauldron_TW.RequiredItems.Add("ShardBonemass_TW", 2, true);
-            WizardTable = PotionCauldron_TW.Prefab.GetComponent<CraftingStation>();
+            PotionCauldron = PotionCauldron_TW.Prefab.GetComponent<CraftingStation>();
 
             // Each extension ties one shard tier to the table. Recipes that ask for
             // "WizardTable_TW" at level 3 or higher need the matching extensions nearby.
@@ -1236,8 +1236,8 @@ namespace WarfareWizardry
             var Staff_BlackForest_Item = new ItemManager.Item("warfarewizard", "StaffBlackforest_TW");
             Staff_BlackForest_Item.Configurable = ItemManager.Configurability.Recipe;
             Staff_BlackForest_Item.Crafting.Add("WizardTable_TW", 1);
-            Staff_BlackForest_Item.RequiredItems.Add("Staffbase_BlackForest_TW", 1);
-            Staff_BlackForest_Item.RequiredItems.Add("Staffcore_BlackForest_TW", 1);
+            Staff_BlackForest_Item.RequiredItems.Add("Staffbase_Blackforest_TW", 1);
+            Staff_BlackForest_Item.RequiredItems.Add("Staffcore_Blackforest_TW", 1);
             // Each level above the first costs 2 of the matching biome scroll, which links staff
             // upgrades to the scroll chain.
             Staff_BlackForest_Item.RequiredUpgradeItems.Add("ArcaneScroll_BlackForest_TW", 2);

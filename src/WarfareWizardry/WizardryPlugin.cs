@@ -1,5 +1,10 @@
 using System;
+using System.Collections.Generic;
 using BepInEx;
+using BepInEx.Configuration;
+using BepInEx.Logging;
+using HarmonyLib;
+using ServerSync;
 using UnityEngine;
 
 namespace WarfareWizardry
@@ -32,5 +37,31 @@ namespace WarfareWizardry
         /// _lastReloadTime.
         /// </summary>
         private const long RELOAD_DELAY = 10 * TimeSpan.TicksPerSecond; // 10sec
+
+        public static readonly ManualLogSource WizardryLogger = BepInEx.Logging.Logger.CreateLogSource(ModName);
+        /// <summary>
+        /// Set by the version check, shown by the connect-error panel.
+        /// </summary>
+        public static string ConnectionError = "";
+        /// <summary>
+        /// Each maps an input prefab to the prefab it turns into. Filled in Awake, read when the scene
+        /// wakes.
+        /// </summary>
+        public static readonly Dictionary<GameObject, GameObject> fermenters = new();
+        public static readonly Dictionary<GameObject, GameObject> fermenterssmall = new();
+        public static readonly Dictionary<GameObject, GameObject> ovens = new();
+
+        private readonly Harmony _harmony = new(ModGUID);
+        internal static readonly ConfigSync ConfigSync = new(ModGUID);
+        internal static ConfigEntry<Toggle> _serverConfigLocked = null!;
+
+        private ConfigEntry<T> config<T>(string group, string name, T value, string description) =>
+            Config.Bind(group, name, value, new ConfigDescription(description));
+
+        internal enum Toggle
+        {
+            On = 1,
+            Off = 0
+        }
     }
 }
