@@ -30,12 +30,8 @@ namespace CreatureManager
 
     public static class PrefabManager
     {
-        public static GameObject RegisterPrefab(AssetBundle assets, string prefabName)
-        {
-            GameObject prefab = assets.LoadAsset<GameObject>(prefabName);
-            ItemManager.PrefabManager.ZNetScenePrefabs.Add(prefab);
-            return prefab;
-        }
+        public static GameObject RegisterPrefab(AssetBundle assets, string prefabName) =>
+            ItemManager.PrefabManager.AddToScene(assets, prefabName);
     }
 
     public class Creature

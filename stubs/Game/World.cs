@@ -39,7 +39,6 @@ public class Heightmap
     [Flags]
     public enum Biome
     {
-        None = 0,
         Meadows = 1,
         Swamp = 2,
         Mountain = 4,
@@ -111,7 +110,6 @@ public class SpawnSystem : MonoBehaviour
     public class SpawnData
     {
         public string m_name;
-        public bool m_enabled = true;
         public GameObject m_prefab;
         public Heightmap.Biome m_biome;
         public bool m_spawnAtDay = true;

@@ -30,11 +30,7 @@ namespace ItemManager
     {
         private static readonly Dictionary<string, AssetBundle> Bundles = new();
         private static readonly List<GameObject> ObjectDBPrefabs = new();
-
-        /// <summary>
-        /// Every prefab that the three managers register, for the game's scene.
-        /// </summary>
-        internal static readonly List<GameObject> ZNetScenePrefabs = new();
+        private static readonly List<GameObject> ZNetScenePrefabs = new();
 
         static PrefabManager()
         {
@@ -64,9 +60,18 @@ namespace ItemManager
 
         public static GameObject RegisterPrefab(AssetBundle assets, string prefabName, bool addToObjectDb = false)
         {
+            GameObject prefab = AddToScene(assets, prefabName);
+            if (addToObjectDb) ObjectDBPrefabs.Add(prefab);
+            return prefab;
+        }
+
+        /// <summary>
+        /// The bundle's prefab, for the game's scene; the three managers register prefabs through it.
+        /// </summary>
+        internal static GameObject AddToScene(AssetBundle assets, string prefabName)
+        {
             GameObject prefab = assets.LoadAsset<GameObject>(prefabName);
             ZNetScenePrefabs.Add(prefab);
-            if (addToObjectDb) ObjectDBPrefabs.Add(prefab);
             return prefab;
         }
 

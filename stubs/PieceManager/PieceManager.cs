@@ -15,12 +15,8 @@ namespace PieceManager
 
     public static class PiecePrefabManager
     {
-        public static GameObject RegisterPrefab(AssetBundle assets, string prefabName)
-        {
-            GameObject prefab = assets.LoadAsset<GameObject>(prefabName);
-            ItemManager.PrefabManager.ZNetScenePrefabs.Add(prefab);
-            return prefab;
-        }
+        public static GameObject RegisterPrefab(AssetBundle assets, string prefabName) =>
+            ItemManager.PrefabManager.AddToScene(assets, prefabName);
     }
 
     public class BuildPiece
