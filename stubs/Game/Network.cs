@@ -19,8 +19,6 @@ public class ZNet : MonoBehaviour
     public bool m_isServer;
     private readonly List<ZNetPeer> m_peers = new();
 
-    private void Awake() => instance = this;
-
     public bool IsServer() => m_isServer;
 
     public void OnNewConnection(ZNetPeer peer)

@@ -39,7 +39,7 @@ namespace UnityEngine
         private readonly List<Component> m_components = new();
         private readonly bool m_inScene;
 
-        public GameObject(string name = "GameObject") : this(name, true)
+        public GameObject(string name) : this(name, true)
         {
         }
 
