@@ -62,9 +62,9 @@ static class EnchantedWood_Destroy_Patch
             // Biomes are flags, so any shared bit counts as a match.
             if ((biome.Biome & config.forBiome) == 0) continue;
             if (!config.PREFABS.Contains(prefabName)) continue;
-            // Range(0, 100) gives 0 to 99, and only rolls above chance skip. A chance of 35 drops
-            // on 36 of 100 rolls, and 100 always drops.
-            if (Random.Range(0, 100) > config.chance) continue;
+            // Range(0, 100) gives 0 to 99, and rolls at or above chance skip. A chance of 35 drops
+            // on 35 of 100 rolls, 0 never drops and 100 always drops.
+            if (Random.Range(0, 100) >= config.chance) continue;
             AddDrops(__instance, config);
             break;
         }

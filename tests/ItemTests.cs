@@ -85,6 +85,8 @@ public class ItemTests
     {
         _ = Host.Plugin;
         ZNetScene scene = Host.WakeWorld();
+        // Back to the menu and into a world again: a new scene with the same prefabs.
+        Host.Wake<ZNetScene>(reloaded => reloaded.m_prefabs.AddRange(scene.m_prefabs));
 
         foreach ((string boss, string shard, int most) in new[]
                  {

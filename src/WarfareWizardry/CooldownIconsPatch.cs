@@ -26,6 +26,9 @@ internal static class WarfareWizardryCookingFermentingZNetScene_AwakePost_Patch
     // scene.
     Fermenter? fermenter = __instance.GetPrefab("fermenter").GetComponent<Fermenter>();
     CookingStation? oven = __instance.GetPrefab("piece_oven").GetComponent<CookingStation>();
+    // The fermenter and oven prefabs outlive the scene: after a reload they already hold these
+    // conversions.
+    if (fermenter.m_conversion.Exists(conversion => WizardryPlugin.fermenters.ContainsKey(conversion.m_from.gameObject))) return;
     // Key and value are looked up again by name through the scene, so each conversion points at
     // the registered prefab's ItemDrop. These pairs yield 6 items per input.
     foreach (KeyValuePair<GameObject, GameObject> kvp in WizardryPlugin.fermenters)
@@ -81,6 +84,9 @@ public static class WarfareWizardryDrops_Patch
     // A boss without CharacterDrop returns early. That also skips every boss after it, so the
     // order of these blocks matters.
     if (eik == null)
+      return;
+    // The boss prefabs outlive the scene: after a reload they already drop their shards.
+    if (eik.m_drops.Exists(drop => drop.m_prefab == __instance.GetPrefab("ShardElder_TW")))
       return;
 
     // The amount range differs per boss: 1 to 3 here, up to 1 to 6 for the last one.

@@ -713,7 +713,7 @@ namespace WarfareWizardry
 
             var EitrPlate_Plains_Item = new ItemManager.Item("warfarewizard", "EitrPlatePlains_TW");
             EitrPlate_Plains_Item.Configurable = ItemManager.Configurability.Recipe;
-            EitrPlate_Plains_Item.Crafting.Add(ItemManager.CraftingTable.Cauldron, 3);
+            EitrPlate_Plains_Item.Crafting.Add(ItemManager.CraftingTable.Cauldron, 4);
             EitrPlate_Plains_Item.RequiredItems.Add("MushroomDevilstongue_TW", 3);
             EitrPlate_Plains_Item.RequiredItems.Add("LoxMeat", 3);
             EitrPlate_Plains_Item.RequiredItems.Add("Cloudberry", 2);

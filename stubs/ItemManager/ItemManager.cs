@@ -153,7 +153,11 @@ namespace ItemManager
             {
                 CharacterDrop characterDrop = scene.GetPrefab(creature)?.GetComponent<CharacterDrop>();
                 if (characterDrop)
-                    characterDrop.m_drops.Add(new CharacterDrop.Drop { m_prefab = Prefab, m_chance = chance });
+                {
+                    // The creature's prefab outlives the scene: after a reload it already drops the item.
+                    if (!characterDrop.m_drops.Exists(drop => drop.m_prefab == Prefab))
+                        characterDrop.m_drops.Add(new CharacterDrop.Drop { m_prefab = Prefab, m_chance = chance });
+                }
                 else
                     Debug.LogWarning($"{Prefab.name}: the game has no creature {creature} to drop it");
             }
