@@ -72,12 +72,12 @@ public static class WarfareWizardryDrops_Patch
     if (!__instance) return;
     GameObject eikthyrDrops = __instance.GetPrefab("gd_king");
     GameObject bonemassDrops = __instance.GetPrefab("Bonemass");
-    GameObject modDrops = __instance.GetPrefab("Dragon");
+    GameObject moderDrops = __instance.GetPrefab("Dragon");
     GameObject yagluthDrops = __instance.GetPrefab("GoblinKing");
     GameObject queenDrops = __instance.GetPrefab("SeekerQueen");
 
     // If any one boss prefab is missing, no boss gets a shard.
-    if (eikthyrDrops == null || bonemassDrops == null || modDrops == null || yagluthDrops == null || queenDrops == null)
+    if (eikthyrDrops == null || bonemassDrops == null || moderDrops == null || yagluthDrops == null || queenDrops == null)
       return;
     
     CharacterDrop eik = eikthyrDrops.GetComponent<CharacterDrop>();
@@ -114,11 +114,11 @@ public static class WarfareWizardryDrops_Patch
       m_levelMultiplier = true
     });
 
-    CharacterDrop mod = modDrops.GetComponent<CharacterDrop>();
-    if (mod == null)
+    CharacterDrop moder = moderDrops.GetComponent<CharacterDrop>();
+    if (moder == null)
       return;
 
-    mod.m_drops.Add(new CharacterDrop.Drop()
+    moder.m_drops.Add(new CharacterDrop.Drop()
     {
       m_prefab = __instance.GetPrefab("ShardModer_TW"),
       m_amountMin = 1,
@@ -164,7 +164,7 @@ public class WarfareWizardryMonstrumItemSwap
   /// Runs after every other OnSpawned patch, so the recipes it edits are already in ObjectDB.
   /// </summary>
   [HarmonyPatch(typeof(Player), "OnSpawned"), HarmonyPriority(Priority.Last)]
-  private static class ZNetScene_Awake_Patch_Monsters
+  private static class Player_OnSpawned_Patch_Monsters
   {
     /// <summary>
     /// OnSpawned fires on every spawn. This flag limits the swaps to one pass until the main menu
@@ -203,7 +203,7 @@ public class WarfareWizardryMonstrumItemSwap
     }
 
     [HarmonyPriority(Priority.Last)]
-    private static void Postfix(ZNetScene __instance)
+    private static void Postfix(Player __instance)
     {
       if (FirstInit) return;
 
