@@ -55,12 +55,12 @@ static class EnchantedWood_Destroy_Patch
     private static void Postfix(TreeLog __instance)
     {
         // The biome comes from the environment manager, not from the log's own position.
-        BiomeSector biome = EnvMan.instance.GetBiome();
+        Heightmap.Biome biome = EnvMan.instance.GetBiome();
         string prefabName = Utils.GetPrefabName(__instance.gameObject);
         foreach (EnchantedWoodConfig config in Configs)
         {
             // Biomes are flags, so any shared bit counts as a match.
-            if ((biome.Biome & config.forBiome) == 0) continue;
+            if ((biome & config.forBiome) == 0) continue;
             if (!config.PREFABS.Contains(prefabName)) continue;
             // Range(0, 100) gives 0 to 99, and rolls at or above chance skip. A chance of 35 drops
             // on 35 of 100 rolls, 0 never drops and 100 always drops.

@@ -26,12 +26,7 @@ public class EnvMan : MonoBehaviour
 
     private void Awake() => instance = this;
 
-    public BiomeSector GetBiome() => new() { Biome = m_currentBiome };
-}
-
-public class BiomeSector
-{
-    public Heightmap.Biome Biome;
+    public Heightmap.Biome GetBiome() => m_currentBiome;
 }
 
 public class Heightmap
