@@ -82,10 +82,10 @@ static class EnchantedWood_Destroy_Patch
         {
             /*Each drop is raised a little above the previous one.*/
             var spawnPos = __instance.transform.position + __instance.transform.up * Random.Range(-__instance.m_spawnDistance,
-                __instance.m_spawnDistance) + (Vector3.up * 0.3f) * index;
+                __instance.m_spawnDistance) + Vector3.up * 0.3f * index;
             // A random yaw in whole degrees, 0 to 359.
-            Quaternion zero = Quaternion.Euler(0.0f, (float)Random.Range(0, 360), 0.0f);
-            GameObject? obj = UnityEngine.Object.Instantiate<GameObject>(itemPrefab, spawnPos, zero);
+            Quaternion rotation = Quaternion.Euler(0.0f, Random.Range(0, 360), 0.0f);
+            GameObject? obj = UnityEngine.Object.Instantiate(itemPrefab, spawnPos, rotation);
 
             var drop = obj.GetComponent<ItemDrop>();
             // The weight is written before OnCreateNew runs on the new item.

@@ -154,7 +154,7 @@ namespace SoundMixManager
 					else if (isGO)
 					{
 						var go = val as GameObject;
-						if (go == null || go == null) continue;
+						if (go == null) continue;
 						Logger?.LogDebug($"Following GameObject field '{t.Name}.{field.Name}'" +
 							$" on '{prefab.name}' -> '{go.name}'");
 						FixPrefabAndEffects(go, realMixer, visited);
@@ -175,7 +175,7 @@ namespace SoundMixManager
 					{
 						var prefabList = val as List<GameObject>;
 						if (prefabList == null) continue;
-						foreach (var go in (prefabList))
+						foreach (var go in prefabList)
 						{
 							if (go == null) continue;
 							Logger?.LogDebug($"Following List<GameObject> field '{t.Name}.{field.Name}'" +

@@ -21,16 +21,12 @@ namespace WarfareWizardry
     {
       WizardryPlugin.WizardryLogger.LogDebug($"Registering version RPC handler");
       // Registered before the invoke so that the peer's version message has a handler here.
-      peer.m_rpc.Register<ZPackage>("Wizardry_VersionCheck",
-        new Action<ZRpc, ZPackage>(RPC_WarfareWizardry_Version));
+      peer.m_rpc.Register<ZPackage>("Wizardry_VersionCheck", RPC_WarfareWizardry_Version);
 
       WizardryPlugin.WizardryLogger.LogDebug($"Invoking version check");
       ZPackage zpackage = new ZPackage();
       zpackage.Write(WizardryPlugin.ModVersion);
-      peer.m_rpc.Invoke("Wizardry_VersionCheck", new object[]
-      {
-        zpackage
-      });
+      peer.m_rpc.Invoke("Wizardry_VersionCheck", zpackage);
     }
   }
 
@@ -72,7 +68,7 @@ namespace WarfareWizardry
         if (isServer)
         {
           WizardryPlugin.WizardryLogger.LogWarning($"Peer ({rpc.m_socket.GetHostName()}) has incompatible version, disconnecting");
-          rpc.Invoke("Error", new object[] { 3 });
+          rpc.Invoke("Error", 3);
         }
       }
       else

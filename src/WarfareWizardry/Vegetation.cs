@@ -178,10 +178,10 @@ public class Vegetation
 
       // Entries the game's list already holds, as ZoneVegetation compares them, are not added
       // again.
-      foreach (ZoneSystem.ZoneVegetation Vegetation in VegetationToLoad.Distinct())
+      foreach (ZoneSystem.ZoneVegetation vegetation in VegetationToLoad.Distinct())
       {
-        if (!__instance.m_vegetation.Contains(Vegetation))
-          __instance.m_vegetation.Add(Vegetation);
+        if (!__instance.m_vegetation.Contains(vegetation))
+          __instance.m_vegetation.Add(vegetation);
       }
     }
   }

@@ -2189,8 +2189,7 @@ namespace WarfareWizardry
 
             // Patching goes through the executing assembly, so every Harmony patch class in this
             // plugin is applied at once, after all registrations above.
-            var assembly = Assembly.GetExecutingAssembly();
-            _harmony.PatchAll(assembly);
+            _harmony.PatchAll(Assembly.GetExecutingAssembly());
         }
     }    
 }
